@@ -72,6 +72,12 @@ namespace MMC20 {
         void OnListUpdated([In] [MarshalAs(UnmanagedType.Interface)] View View);
     }
     
+    [Guid("C0BCCD30-DE44-4528-8403-A05A6A1CC8EA")]
+    [CoClass(typeof(AppEventsDHTMLConnectorClass))]
+    [ComImport()]
+    public interface AppEventsDHTMLConnector : _EventConnector, AppEvents_Event {
+    }
+    
     [Guid("ADE6444B-C91F-4E37-92A4-5BB430A33340")]
     [TypeLibType(TypeLibTypeFlags.FCanCreate)]
     [ClassInterface(ClassInterfaceType.None)]
@@ -89,6 +95,63 @@ namespace MMC20 {
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
         [DispId(2)]
         public virtual extern void Disconnect();
+        
+        public virtual extern event AppEvents_OnQuitEventHandler OnQuit;
+        
+        public virtual extern event AppEvents_OnDocumentOpenEventHandler OnDocumentOpen;
+        
+        public virtual extern event AppEvents_OnDocumentCloseEventHandler OnDocumentClose;
+        
+        public virtual extern event AppEvents_OnSnapInAddedEventHandler OnSnapInAdded;
+        
+        public virtual extern event AppEvents_OnSnapInRemovedEventHandler OnSnapInRemoved;
+        
+        public virtual extern event AppEvents_OnNewViewEventHandler OnNewView;
+        
+        public virtual extern event AppEvents_OnViewCloseEventHandler OnViewClose;
+        
+        public virtual extern event AppEvents_OnViewChangeEventHandler OnViewChange;
+        
+        public virtual extern event AppEvents_OnSelectionChangeEventHandler OnSelectionChange;
+        
+        public virtual extern event AppEvents_OnContextMenuExecutedEventHandler OnContextMenuExecuted;
+        
+        public virtual extern event AppEvents_OnToolbarButtonClickedEventHandler OnToolbarButtonClicked;
+        
+        public virtual extern event AppEvents_OnListUpdatedEventHandler OnListUpdated;
+    }
+    
+    /// <summary>
+    /// The console's events as .NET events. ComEventInterface names the provider that connects
+    /// their handlers to the AppEvents source of a COM object.
+    /// </summary>
+    [ComEventInterface(typeof(AppEvents), typeof(AppEvents_EventProvider))]
+    [ComVisible(false)]
+    public interface AppEvents_Event {
+        
+        event AppEvents_OnQuitEventHandler OnQuit;
+        
+        event AppEvents_OnDocumentOpenEventHandler OnDocumentOpen;
+        
+        event AppEvents_OnDocumentCloseEventHandler OnDocumentClose;
+        
+        event AppEvents_OnSnapInAddedEventHandler OnSnapInAdded;
+        
+        event AppEvents_OnSnapInRemovedEventHandler OnSnapInRemoved;
+        
+        event AppEvents_OnNewViewEventHandler OnNewView;
+        
+        event AppEvents_OnViewCloseEventHandler OnViewClose;
+        
+        event AppEvents_OnViewChangeEventHandler OnViewChange;
+        
+        event AppEvents_OnSelectionChangeEventHandler OnSelectionChange;
+        
+        event AppEvents_OnContextMenuExecutedEventHandler OnContextMenuExecuted;
+        
+        event AppEvents_OnToolbarButtonClickedEventHandler OnToolbarButtonClicked;
+        
+        event AppEvents_OnListUpdatedEventHandler OnListUpdated;
     }
     
     /// <summary>
@@ -131,6 +194,12 @@ namespace MMC20 {
     [ComVisible(false)]
     public delegate void AppEvents_OnViewCloseEventHandler([In] [MarshalAs(UnmanagedType.Interface)] View View);
     
+    [Guid("A3AFB9CC-B653-4741-86AB-F0470EC1384C")]
+    [CoClass(typeof(ApplicationClass))]
+    [ComImport()]
+    public interface Application : _Application, AppEvents_Event {
+    }
+    
     [ClassInterface(ClassInterfaceType.None)]
     [TypeLibType(TypeLibTypeFlags.FCanCreate)]
     [Guid("49B2791A-B1AE-4C90-9B8E-E860BA07F889")]
@@ -164,6 +233,30 @@ namespace MMC20 {
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
         [DispId(9)]
         public virtual extern void Hide();
+        
+        public virtual extern event AppEvents_OnQuitEventHandler OnQuit;
+        
+        public virtual extern event AppEvents_OnDocumentOpenEventHandler OnDocumentOpen;
+        
+        public virtual extern event AppEvents_OnDocumentCloseEventHandler OnDocumentClose;
+        
+        public virtual extern event AppEvents_OnSnapInAddedEventHandler OnSnapInAdded;
+        
+        public virtual extern event AppEvents_OnSnapInRemovedEventHandler OnSnapInRemoved;
+        
+        public virtual extern event AppEvents_OnNewViewEventHandler OnNewView;
+        
+        public virtual extern event AppEvents_OnViewCloseEventHandler OnViewClose;
+        
+        public virtual extern event AppEvents_OnViewChangeEventHandler OnViewChange;
+        
+        public virtual extern event AppEvents_OnSelectionChangeEventHandler OnSelectionChange;
+        
+        public virtual extern event AppEvents_OnContextMenuExecutedEventHandler OnContextMenuExecuted;
+        
+        public virtual extern event AppEvents_OnToolbarButtonClickedEventHandler OnToolbarButtonClicked;
+        
+        public virtual extern event AppEvents_OnListUpdatedEventHandler OnListUpdated;
     }
     
     [Guid("FD1C5F63-2B16-4D06-9AB3-F45350B940AB")]
@@ -543,5 +636,29 @@ namespace MMC20 {
             [DispId(1)]
             get;
         }
+    }
+    
+    public interface Frame {
+    }
+    
+    public interface MenuItem {
+    }
+    
+    public interface Node {
+    }
+    
+    public interface Nodes {
+    }
+    
+    public interface Properties {
+    }
+    
+    public interface ScopeNamespace {
+    }
+    
+    public interface SnapIn {
+    }
+    
+    public interface SnapIns {
     }
 }

@@ -221,6 +221,14 @@ namespace MMC20 {
         ViewOption_NotPersistable = 4,
         ViewOption_ActionPaneHidden = 8,
     }
+
+    public enum ListViewMode {
+        ListMode_Small_Icons = 0,
+        ListMode_Large_Icons = 1,
+        ListMode_List = 2,
+        ListMode_Detail = 3,
+        ListMode_Filtered = 4,
+    }
     
     /// <summary>
     /// DefaultMemberAttribute("Item") together with DispId 0 on Item makes Item the default member
