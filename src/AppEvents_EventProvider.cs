@@ -922,8 +922,8 @@ namespace MMC20
         }
 
         /// <summary>
-        /// Suppresses finalization after running it directly, so the finalizer does not run a
-        /// second time.
+        /// Runs Finalize, which unadvises every sink and releases the connection point. Finalize is
+        /// a plain method of this class, not a finalizer, so SuppressFinalize has nothing to stop.
         /// </summary>
         public void Dispose()
         {
