@@ -29,14 +29,12 @@ namespace MMC20
         /// </summary>
         private void Init()
         {
-            IConnectionPoint point = null;
             // Interface id looked up on the container. The connection point found here must accept
             // AppEvents sinks, because every helper advised on it implements that interface.
-            Guid riid = new Guid(new byte[] { 0x52, 0x42, 0x7a, 0xfc, 0xac, 120, 50, 0x45, 140, 90, 0x56, 60, 0xfe, 0x13, 0x88, 0x63 });
+            Guid riid = typeof(AppEvents).GUID;
             // If the container has no such connection point, FindConnectionPoint throws. The
             // exception leaves add_ through its finally, and nothing has been recorded yet.
-            this.m_ConnectionPointContainer.FindConnectionPoint(ref riid, out point);
-            this.m_ConnectionPoint = (IConnectionPoint) point;
+            this.m_ConnectionPointContainer.FindConnectionPoint(ref riid, out this.m_ConnectionPoint);
             // Replaces any previous list. This is consistent because the list and the connection
             // point are only ever nulled together.
             this.m_aEventSinkHelpers = new ArrayList();
