@@ -160,10 +160,10 @@ namespace MMC20
         /// </summary>
         public void Finalize()
         {
-            bool flag = false;
+            bool lockTaken = false;
             try
             {
-                Monitor.Enter((object) this, ref flag);
+                Monitor.Enter(this, ref lockTaken);
                 if (this.m_ConnectionPoint != null)
                 {
                     int count = this.m_aEventSinkHelpers.Count;
@@ -179,7 +179,7 @@ namespace MMC20
             }
             finally
             {
-                if (flag)
+                if (lockTaken)
                 {
                     Monitor.Exit(this);
                 }

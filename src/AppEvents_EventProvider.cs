@@ -47,13 +47,12 @@ namespace MMC20
         public void add_OnQuit(AppEvents_OnQuitEventHandler h)
         {
             AppEvents_SinkHelper helper;
-            int num;
-            bool flag = false;
+            bool lockTaken = false;
             try
             {
-                // Locks the provider instance itself. The flag is set only once the lock is held,
+                // Locks the provider instance itself. lockTaken is set only once the lock is held,
                 // so the finally never exits a lock this thread did not take.
-                Monitor.Enter((object) this, ref flag);
+                Monitor.Enter(this, ref lockTaken);
                 // First subscription, or first one after everything was removed: connect lazily.
                 if (this.m_ConnectionPoint == null)
                 {
@@ -62,11 +61,9 @@ namespace MMC20
                 // A separate sink per handler keeps removal exact. Unadvising one cookie
                 // disconnects only that handler.
                 helper = new AppEvents_SinkHelper();
-                num = 0;
                 // If Advise throws, the helper never reaches the list, so there is nothing to
                 // undo.
-                this.m_ConnectionPoint.Advise(helper, out num);
-                helper.m_dwCookie = num;
+                this.m_ConnectionPoint.Advise(helper, out helper.m_dwCookie);
                 // Set after Advise. Any quit event delivered before this line is ignored by the
                 // sink's null check.
                 helper.m_OnQuitDelegate = h;
@@ -75,7 +72,7 @@ namespace MMC20
             }
             finally
             {
-                if (flag)
+                if (lockTaken)
                 {
                     Monitor.Exit(this);
                 }
@@ -89,10 +86,10 @@ namespace MMC20
         /// </summary>
         public void remove_OnQuit(AppEvents_OnQuitEventHandler h)
         {
-            bool flag = false;
+            bool lockTaken = false;
             try
             {
-                Monitor.Enter((object) this, ref flag);
+                Monitor.Enter(this, ref lockTaken);
                 // Null list means nothing is connected, so there is nothing to remove.
                 if (this.m_aEventSinkHelpers != null)
                 {
@@ -132,7 +129,7 @@ namespace MMC20
             }
             finally
             {
-                if (flag)
+                if (lockTaken)
                 {
                     Monitor.Exit(this);
                 }
@@ -145,26 +142,23 @@ namespace MMC20
         public void add_OnDocumentOpen(AppEvents_OnDocumentOpenEventHandler h)
         {
             AppEvents_SinkHelper helper;
-            int num;
-            bool flag = false;
+            bool lockTaken = false;
             try
             {
-                Monitor.Enter((object) this, ref flag);
+                Monitor.Enter(this, ref lockTaken);
                 if (this.m_ConnectionPoint == null)
                 {
                     this.Init();
                 }
                 helper = new AppEvents_SinkHelper();
-                num = 0;
-                this.m_ConnectionPoint.Advise(helper, out num);
-                helper.m_dwCookie = num;
+                this.m_ConnectionPoint.Advise(helper, out helper.m_dwCookie);
                 // Assigned after Advise, so a document opened during Advise is not reported.
                 helper.m_OnDocumentOpenDelegate = h;
                 this.m_aEventSinkHelpers.Add(helper);
             }
             finally
             {
-                if (flag)
+                if (lockTaken)
                 {
                     Monitor.Exit(this);
                 }
@@ -176,10 +170,10 @@ namespace MMC20
         /// </summary>
         public void remove_OnDocumentOpen(AppEvents_OnDocumentOpenEventHandler h)
         {
-            bool flag = false;
+            bool lockTaken = false;
             try
             {
-                Monitor.Enter((object) this, ref flag);
+                Monitor.Enter(this, ref lockTaken);
                 if (this.m_aEventSinkHelpers != null)
                 {
                     int count = this.m_aEventSinkHelpers.Count;
@@ -203,7 +197,7 @@ namespace MMC20
             }
             finally
             {
-                if (flag)
+                if (lockTaken)
                 {
                     Monitor.Exit(this);
                 }
@@ -216,25 +210,22 @@ namespace MMC20
         public void add_OnDocumentClose(AppEvents_OnDocumentCloseEventHandler h)
         {
             AppEvents_SinkHelper helper;
-            int num;
-            bool flag = false;
+            bool lockTaken = false;
             try
             {
-                Monitor.Enter((object) this, ref flag);
+                Monitor.Enter(this, ref lockTaken);
                 if (this.m_ConnectionPoint == null)
                 {
                     this.Init();
                 }
                 helper = new AppEvents_SinkHelper();
-                num = 0;
-                this.m_ConnectionPoint.Advise(helper, out num);
-                helper.m_dwCookie = num;
+                this.m_ConnectionPoint.Advise(helper, out helper.m_dwCookie);
                 helper.m_OnDocumentCloseDelegate = h;
                 this.m_aEventSinkHelpers.Add(helper);
             }
             finally
             {
-                if (flag)
+                if (lockTaken)
                 {
                     Monitor.Exit(this);
                 }
@@ -246,10 +237,10 @@ namespace MMC20
         /// </summary>
         public void remove_OnDocumentClose(AppEvents_OnDocumentCloseEventHandler h)
         {
-            bool flag = false;
+            bool lockTaken = false;
             try
             {
-                Monitor.Enter((object) this, ref flag);
+                Monitor.Enter(this, ref lockTaken);
                 if (this.m_aEventSinkHelpers != null)
                 {
                     int count = this.m_aEventSinkHelpers.Count;
@@ -273,7 +264,7 @@ namespace MMC20
             }
             finally
             {
-                if (flag)
+                if (lockTaken)
                 {
                     Monitor.Exit(this);
                 }
@@ -286,25 +277,22 @@ namespace MMC20
         public void add_OnSnapInAdded(AppEvents_OnSnapInAddedEventHandler h)
         {
             AppEvents_SinkHelper helper;
-            int num;
-            bool flag = false;
+            bool lockTaken = false;
             try
             {
-                Monitor.Enter((object) this, ref flag);
+                Monitor.Enter(this, ref lockTaken);
                 if (this.m_ConnectionPoint == null)
                 {
                     this.Init();
                 }
                 helper = new AppEvents_SinkHelper();
-                num = 0;
-                this.m_ConnectionPoint.Advise(helper, out num);
-                helper.m_dwCookie = num;
+                this.m_ConnectionPoint.Advise(helper, out helper.m_dwCookie);
                 helper.m_OnSnapInAddedDelegate = h;
                 this.m_aEventSinkHelpers.Add(helper);
             }
             finally
             {
-                if (flag)
+                if (lockTaken)
                 {
                     Monitor.Exit(this);
                 }
@@ -316,10 +304,10 @@ namespace MMC20
         /// </summary>
         public void remove_OnSnapInAdded(AppEvents_OnSnapInAddedEventHandler h)
         {
-            bool flag = false;
+            bool lockTaken = false;
             try
             {
-                Monitor.Enter((object) this, ref flag);
+                Monitor.Enter(this, ref lockTaken);
                 if (this.m_aEventSinkHelpers != null)
                 {
                     int count = this.m_aEventSinkHelpers.Count;
@@ -343,7 +331,7 @@ namespace MMC20
             }
             finally
             {
-                if (flag)
+                if (lockTaken)
                 {
                     Monitor.Exit(this);
                 }
@@ -356,25 +344,22 @@ namespace MMC20
         public void add_OnSnapInRemoved(AppEvents_OnSnapInRemovedEventHandler h)
         {
             AppEvents_SinkHelper helper;
-            int num;
-            bool flag = false;
+            bool lockTaken = false;
             try
             {
-                Monitor.Enter((object) this, ref flag);
+                Monitor.Enter(this, ref lockTaken);
                 if (this.m_ConnectionPoint == null)
                 {
                     this.Init();
                 }
                 helper = new AppEvents_SinkHelper();
-                num = 0;
-                this.m_ConnectionPoint.Advise(helper, out num);
-                helper.m_dwCookie = num;
+                this.m_ConnectionPoint.Advise(helper, out helper.m_dwCookie);
                 helper.m_OnSnapInRemovedDelegate = h;
                 this.m_aEventSinkHelpers.Add(helper);
             }
             finally
             {
-                if (flag)
+                if (lockTaken)
                 {
                     Monitor.Exit(this);
                 }
@@ -386,10 +371,10 @@ namespace MMC20
         /// </summary>
         public void remove_OnSnapInRemoved(AppEvents_OnSnapInRemovedEventHandler h)
         {
-            bool flag = false;
+            bool lockTaken = false;
             try
             {
-                Monitor.Enter((object) this, ref flag);
+                Monitor.Enter(this, ref lockTaken);
                 if (this.m_aEventSinkHelpers != null)
                 {
                     int count = this.m_aEventSinkHelpers.Count;
@@ -413,7 +398,7 @@ namespace MMC20
             }
             finally
             {
-                if (flag)
+                if (lockTaken)
                 {
                     Monitor.Exit(this);
                 }
@@ -426,25 +411,22 @@ namespace MMC20
         public void add_OnNewView(AppEvents_OnNewViewEventHandler h)
         {
             AppEvents_SinkHelper helper;
-            int num;
-            bool flag = false;
+            bool lockTaken = false;
             try
             {
-                Monitor.Enter((object) this, ref flag);
+                Monitor.Enter(this, ref lockTaken);
                 if (this.m_ConnectionPoint == null)
                 {
                     this.Init();
                 }
                 helper = new AppEvents_SinkHelper();
-                num = 0;
-                this.m_ConnectionPoint.Advise(helper, out num);
-                helper.m_dwCookie = num;
+                this.m_ConnectionPoint.Advise(helper, out helper.m_dwCookie);
                 helper.m_OnNewViewDelegate = h;
                 this.m_aEventSinkHelpers.Add(helper);
             }
             finally
             {
-                if (flag)
+                if (lockTaken)
                 {
                     Monitor.Exit(this);
                 }
@@ -456,10 +438,10 @@ namespace MMC20
         /// </summary>
         public void remove_OnNewView(AppEvents_OnNewViewEventHandler h)
         {
-            bool flag = false;
+            bool lockTaken = false;
             try
             {
-                Monitor.Enter((object) this, ref flag);
+                Monitor.Enter(this, ref lockTaken);
                 if (this.m_aEventSinkHelpers != null)
                 {
                     int count = this.m_aEventSinkHelpers.Count;
@@ -483,7 +465,7 @@ namespace MMC20
             }
             finally
             {
-                if (flag)
+                if (lockTaken)
                 {
                     Monitor.Exit(this);
                 }
@@ -496,25 +478,22 @@ namespace MMC20
         public void add_OnViewClose(AppEvents_OnViewCloseEventHandler h)
         {
             AppEvents_SinkHelper helper;
-            int num;
-            bool flag = false;
+            bool lockTaken = false;
             try
             {
-                Monitor.Enter((object) this, ref flag);
+                Monitor.Enter(this, ref lockTaken);
                 if (this.m_ConnectionPoint == null)
                 {
                     this.Init();
                 }
                 helper = new AppEvents_SinkHelper();
-                num = 0;
-                this.m_ConnectionPoint.Advise(helper, out num);
-                helper.m_dwCookie = num;
+                this.m_ConnectionPoint.Advise(helper, out helper.m_dwCookie);
                 helper.m_OnViewCloseDelegate = h;
                 this.m_aEventSinkHelpers.Add(helper);
             }
             finally
             {
-                if (flag)
+                if (lockTaken)
                 {
                     Monitor.Exit(this);
                 }
@@ -526,10 +505,10 @@ namespace MMC20
         /// </summary>
         public void remove_OnViewClose(AppEvents_OnViewCloseEventHandler h)
         {
-            bool flag = false;
+            bool lockTaken = false;
             try
             {
-                Monitor.Enter((object) this, ref flag);
+                Monitor.Enter(this, ref lockTaken);
                 if (this.m_aEventSinkHelpers != null)
                 {
                     int count = this.m_aEventSinkHelpers.Count;
@@ -553,7 +532,7 @@ namespace MMC20
             }
             finally
             {
-                if (flag)
+                if (lockTaken)
                 {
                     Monitor.Exit(this);
                 }
@@ -566,25 +545,22 @@ namespace MMC20
         public void add_OnViewChange(AppEvents_OnViewChangeEventHandler h)
         {
             AppEvents_SinkHelper helper;
-            int num;
-            bool flag = false;
+            bool lockTaken = false;
             try
             {
-                Monitor.Enter((object) this, ref flag);
+                Monitor.Enter(this, ref lockTaken);
                 if (this.m_ConnectionPoint == null)
                 {
                     this.Init();
                 }
                 helper = new AppEvents_SinkHelper();
-                num = 0;
-                this.m_ConnectionPoint.Advise(helper, out num);
-                helper.m_dwCookie = num;
+                this.m_ConnectionPoint.Advise(helper, out helper.m_dwCookie);
                 helper.m_OnViewChangeDelegate = h;
                 this.m_aEventSinkHelpers.Add(helper);
             }
             finally
             {
-                if (flag)
+                if (lockTaken)
                 {
                     Monitor.Exit(this);
                 }
@@ -596,10 +572,10 @@ namespace MMC20
         /// </summary>
         public void remove_OnViewChange(AppEvents_OnViewChangeEventHandler h)
         {
-            bool flag = false;
+            bool lockTaken = false;
             try
             {
-                Monitor.Enter((object) this, ref flag);
+                Monitor.Enter(this, ref lockTaken);
                 if (this.m_aEventSinkHelpers != null)
                 {
                     int count = this.m_aEventSinkHelpers.Count;
@@ -623,7 +599,7 @@ namespace MMC20
             }
             finally
             {
-                if (flag)
+                if (lockTaken)
                 {
                     Monitor.Exit(this);
                 }
@@ -636,25 +612,22 @@ namespace MMC20
         public void add_OnSelectionChange(AppEvents_OnSelectionChangeEventHandler h)
         {
             AppEvents_SinkHelper helper;
-            int num;
-            bool flag = false;
+            bool lockTaken = false;
             try
             {
-                Monitor.Enter((object) this, ref flag);
+                Monitor.Enter(this, ref lockTaken);
                 if (this.m_ConnectionPoint == null)
                 {
                     this.Init();
                 }
                 helper = new AppEvents_SinkHelper();
-                num = 0;
-                this.m_ConnectionPoint.Advise(helper, out num);
-                helper.m_dwCookie = num;
+                this.m_ConnectionPoint.Advise(helper, out helper.m_dwCookie);
                 helper.m_OnSelectionChangeDelegate = h;
                 this.m_aEventSinkHelpers.Add(helper);
             }
             finally
             {
-                if (flag)
+                if (lockTaken)
                 {
                     Monitor.Exit(this);
                 }
@@ -666,10 +639,10 @@ namespace MMC20
         /// </summary>
         public void remove_OnSelectionChange(AppEvents_OnSelectionChangeEventHandler h)
         {
-            bool flag = false;
+            bool lockTaken = false;
             try
             {
-                Monitor.Enter((object) this, ref flag);
+                Monitor.Enter(this, ref lockTaken);
                 if (this.m_aEventSinkHelpers != null)
                 {
                     int count = this.m_aEventSinkHelpers.Count;
@@ -693,7 +666,7 @@ namespace MMC20
             }
             finally
             {
-                if (flag)
+                if (lockTaken)
                 {
                     Monitor.Exit(this);
                 }
@@ -706,25 +679,22 @@ namespace MMC20
         public void add_OnContextMenuExecuted(AppEvents_OnContextMenuExecutedEventHandler h)
         {
             AppEvents_SinkHelper helper;
-            int num;
-            bool flag = false;
+            bool lockTaken = false;
             try
             {
-                Monitor.Enter((object) this, ref flag);
+                Monitor.Enter(this, ref lockTaken);
                 if (this.m_ConnectionPoint == null)
                 {
                     this.Init();
                 }
                 helper = new AppEvents_SinkHelper();
-                num = 0;
-                this.m_ConnectionPoint.Advise(helper, out num);
-                helper.m_dwCookie = num;
+                this.m_ConnectionPoint.Advise(helper, out helper.m_dwCookie);
                 helper.m_OnContextMenuExecutedDelegate = h;
                 this.m_aEventSinkHelpers.Add(helper);
             }
             finally
             {
-                if (flag)
+                if (lockTaken)
                 {
                     Monitor.Exit(this);
                 }
@@ -736,10 +706,10 @@ namespace MMC20
         /// </summary>
         public void remove_OnContextMenuExecuted(AppEvents_OnContextMenuExecutedEventHandler h)
         {
-            bool flag = false;
+            bool lockTaken = false;
             try
             {
-                Monitor.Enter((object) this, ref flag);
+                Monitor.Enter(this, ref lockTaken);
                 if (this.m_aEventSinkHelpers != null)
                 {
                     int count = this.m_aEventSinkHelpers.Count;
@@ -763,7 +733,7 @@ namespace MMC20
             }
             finally
             {
-                if (flag)
+                if (lockTaken)
                 {
                     Monitor.Exit(this);
                 }
@@ -776,25 +746,22 @@ namespace MMC20
         public void add_OnToolbarButtonClicked(AppEvents_OnToolbarButtonClickedEventHandler h)
         {
             AppEvents_SinkHelper helper;
-            int num;
-            bool flag = false;
+            bool lockTaken = false;
             try
             {
-                Monitor.Enter((object) this, ref flag);
+                Monitor.Enter(this, ref lockTaken);
                 if (this.m_ConnectionPoint == null)
                 {
                     this.Init();
                 }
                 helper = new AppEvents_SinkHelper();
-                num = 0;
-                this.m_ConnectionPoint.Advise(helper, out num);
-                helper.m_dwCookie = num;
+                this.m_ConnectionPoint.Advise(helper, out helper.m_dwCookie);
                 helper.m_OnToolbarButtonClickedDelegate = h;
                 this.m_aEventSinkHelpers.Add(helper);
             }
             finally
             {
-                if (flag)
+                if (lockTaken)
                 {
                     Monitor.Exit(this);
                 }
@@ -806,10 +773,10 @@ namespace MMC20
         /// </summary>
         public void remove_OnToolbarButtonClicked(AppEvents_OnToolbarButtonClickedEventHandler h)
         {
-            bool flag = false;
+            bool lockTaken = false;
             try
             {
-                Monitor.Enter((object) this, ref flag);
+                Monitor.Enter(this, ref lockTaken);
                 if (this.m_aEventSinkHelpers != null)
                 {
                     int count = this.m_aEventSinkHelpers.Count;
@@ -833,7 +800,7 @@ namespace MMC20
             }
             finally
             {
-                if (flag)
+                if (lockTaken)
                 {
                     Monitor.Exit(this);
                 }
@@ -846,25 +813,22 @@ namespace MMC20
         public void add_OnListUpdated(AppEvents_OnListUpdatedEventHandler h)
         {
             AppEvents_SinkHelper helper;
-            int num;
-            bool flag = false;
+            bool lockTaken = false;
             try
             {
-                Monitor.Enter((object) this, ref flag);
+                Monitor.Enter(this, ref lockTaken);
                 if (this.m_ConnectionPoint == null)
                 {
                     this.Init();
                 }
                 helper = new AppEvents_SinkHelper();
-                num = 0;
-                this.m_ConnectionPoint.Advise(helper, out num);
-                helper.m_dwCookie = num;
+                this.m_ConnectionPoint.Advise(helper, out helper.m_dwCookie);
                 helper.m_OnListUpdatedDelegate = h;
                 this.m_aEventSinkHelpers.Add(helper);
             }
             finally
             {
-                if (flag)
+                if (lockTaken)
                 {
                     Monitor.Exit(this);
                 }
@@ -876,10 +840,10 @@ namespace MMC20
         /// </summary>
         public void remove_OnListUpdated(AppEvents_OnListUpdatedEventHandler h)
         {
-            bool flag = false;
+            bool lockTaken = false;
             try
             {
-                Monitor.Enter((object) this, ref flag);
+                Monitor.Enter(this, ref lockTaken);
                 if (this.m_aEventSinkHelpers != null)
                 {
                     int count = this.m_aEventSinkHelpers.Count;
@@ -903,7 +867,7 @@ namespace MMC20
             }
             finally
             {
-                if (flag)
+                if (lockTaken)
                 {
                     Monitor.Exit(this);
                 }
