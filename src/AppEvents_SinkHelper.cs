@@ -38,92 +38,92 @@ namespace MMC20
         /// provider sets the delegate only after Advise has returned. An event arriving in that gap
         /// finds the field null and is dropped.
         /// </summary>
-        public void OnQuit(Application a)
+        public void OnQuit(Application Application)
         {
             if (m_OnQuitDelegate != null)
             {
-                m_OnQuitDelegate(a);
+                m_OnQuitDelegate(Application);
                 return;
             }
         }
 
-        public void OnDocumentOpen(Document a, int b)
+        public void OnDocumentOpen(Document Document, int New)
         {
             if (m_OnDocumentOpenDelegate != null)
             {
-                m_OnDocumentOpenDelegate(a, b);
+                m_OnDocumentOpenDelegate(Document, New);
                 return;
             }
         }
 
-        public void OnDocumentClose(Document a)
+        public void OnDocumentClose(Document Document)
         {
             if (m_OnDocumentCloseDelegate != null)
             {
-                m_OnDocumentCloseDelegate(a);
+                m_OnDocumentCloseDelegate(Document);
                 return;
             }
         }
 
-        public void OnSnapInAdded(Document a, SnapIn b)
+        public void OnSnapInAdded(Document Document, SnapIn SnapIn)
         {
             if (m_OnSnapInAddedDelegate != null)
             {
-                m_OnSnapInAddedDelegate(a, b);
+                m_OnSnapInAddedDelegate(Document, SnapIn);
                 return;
             }
         }
 
-        public void OnSnapInRemoved(Document a, SnapIn b)
+        public void OnSnapInRemoved(Document Document, SnapIn SnapIn)
         {
             if (m_OnSnapInRemovedDelegate != null)
             {
-                m_OnSnapInRemovedDelegate(a, b);
+                m_OnSnapInRemovedDelegate(Document, SnapIn);
                 return;
             }
         }
 
-        public void OnNewView(View a)
+        public void OnNewView(View View)
         {
             if (m_OnNewViewDelegate != null)
             {
-                m_OnNewViewDelegate(a);
+                m_OnNewViewDelegate(View);
                 return;
             }
         }
 
-        public void OnViewClose(View a)
+        public void OnViewClose(View View)
         {
             if (m_OnViewCloseDelegate != null)
             {
-                m_OnViewCloseDelegate(a);
+                m_OnViewCloseDelegate(View);
                 return;
             }
         }
 
-        public void OnViewChange(View a, Node b)
+        public void OnViewChange(View View, Node NewOwnerNode)
         {
             if (m_OnViewChangeDelegate != null)
             {
-                m_OnViewChangeDelegate(a, b);
+                m_OnViewChangeDelegate(View, NewOwnerNode);
                 return;
             }
         }
 
-        public void OnSelectionChange(View a, Nodes b)
+        public void OnSelectionChange(View View, Nodes NewNodes)
         {
             if (m_OnSelectionChangeDelegate != null)
             {
-                m_OnSelectionChangeDelegate(a, b);
+                m_OnSelectionChangeDelegate(View, NewNodes);
                 return;
             }
         }
 
-        public void OnContextMenuExecuted(MenuItem a)
+        public void OnContextMenuExecuted(MenuItem MenuItem)
         {
             if (m_OnContextMenuExecutedDelegate != null)
             {
-                m_OnContextMenuExecutedDelegate(a);
+                m_OnContextMenuExecutedDelegate(MenuItem);
                 return;
             }
         }
@@ -141,11 +141,11 @@ namespace MMC20
             }
         }
 
-        public void OnListUpdated(View a)
+        public void OnListUpdated(View View)
         {
             if (m_OnListUpdatedDelegate != null)
             {
-                m_OnListUpdatedDelegate(a);
+                m_OnListUpdatedDelegate(View);
                 return;
             }
         }
