@@ -158,7 +158,7 @@ namespace MMC20
         /// point, nulling both fields together as remove_ does when its last sink goes, so a later
         /// add_ connects again through Init.
         /// </summary>
-        public void Finalize()
+        public void Disconnect()
         {
             bool lockTaken = false;
             try

@@ -884,12 +884,12 @@ namespace MMC20
         }
 
         /// <summary>
-        /// Runs Finalize, which unadvises every sink and releases the connection point. Finalize is
-        /// a plain method of this class, not a finalizer, so SuppressFinalize has nothing to stop.
+        /// Runs Disconnect, which unadvises every sink and releases the connection point. The class
+        /// has no finalizer, so SuppressFinalize has nothing to stop.
         /// </summary>
         public void Dispose()
         {
-            this.Finalize();
+            this.Disconnect();
             GC.SuppressFinalize(this);
         }
     }
