@@ -359,7 +359,7 @@ namespace MMC20 {
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
         [DispId(-4)]
         [return: MarshalAs(UnmanagedType.CustomMarshaler, MarshalType="System.Runtime.InteropServices.CustomMarshalers.EnumeratorToEnumVariantMarshaler, CustomMarshalers, Version=4.0.0.0, Culture=neutral, PublicKeyToken=b03f5f7f11d50a3a")]
-        System.Collections.IEnumerator GetEnumerator();
+        new System.Collections.IEnumerator GetEnumerator();
     }
     
     [Guid("DAB39CE0-25E6-4E07-8362-BA9C95706545")]
@@ -375,7 +375,7 @@ namespace MMC20 {
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
         [DispId(-4)]
         [return: MarshalAs(UnmanagedType.CustomMarshaler, MarshalType="System.Runtime.InteropServices.CustomMarshalers.EnumeratorToEnumVariantMarshaler, CustomMarshalers, Version=4.0.0.0, Culture=neutral, PublicKeyToken=b03f5f7f11d50a3a")]
-        System.Collections.IEnumerator GetEnumerator();
+        new System.Collections.IEnumerator GetEnumerator();
         
         /// <summary>
         /// IndexOrPath goes out as a VARIANT, so either a number or a menu path string can be
@@ -623,7 +623,7 @@ namespace MMC20 {
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
         [DispId(-4)]
         [return: MarshalAs(UnmanagedType.CustomMarshaler, MarshalType="System.Runtime.InteropServices.CustomMarshalers.EnumeratorToEnumVariantMarshaler, CustomMarshalers, Version=4.0.0.0, Culture=neutral, PublicKeyToken=b03f5f7f11d50a3a")]
-        System.Collections.IEnumerator GetEnumerator();
+        new System.Collections.IEnumerator GetEnumerator();
         
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
         [return: MarshalAs(UnmanagedType.Interface)]
